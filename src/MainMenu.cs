@@ -83,9 +83,8 @@ public class MainMenu : MonoBehaviour
         {
             QuickSaveReader createSave = QuickSaveReader.Create("save.txt");
             VariblesGlobal.AdmobNPA = int.Parse(createSave.Read<string>("AdmobNPA"));
-            // float.Parse uses the current culture, so a save written with a comma decimal
-            // separator parses differently elsewhere.
-            VariblesGlobal.Sensitivity = float.Parse(createSave.Read<string>("Sensitivity"));
+            // The save writes the number with a point, so it is parsed with the invariant culture.
+            VariblesGlobal.Sensitivity = float.Parse(createSave.Read<string>("Sensitivity"), System.Globalization.CultureInfo.InvariantCulture);
             VariblesGlobal.LikeInt = int.Parse(createSave.Read<string>("LikeInt"));
             VariblesGlobal.Coins = int.Parse(createSave.Read<string>("Coins"));
             VariblesGlobal.Etag = int.Parse(createSave.Read<string>("Etag"));

@@ -247,6 +247,7 @@ public class VariblesGlobalText : MonoBehaviour
         GameO8 = "My dog";
         UI17 = "You lost your house key. Feed your dog a bone and she will find you a key. Bone can be found in the cafeteria on the 1st floor of the school.";
         GameO9 = "Bones";
+        Game10 = "House\n key";
 
         UI18 = "You are well done! This is the end of the game ...";
 
