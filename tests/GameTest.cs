@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -14,11 +17,21 @@ using Xunit;
 /// </summary>
 public abstract class GameTest
 {
+    private static readonly Dictionary<FieldInfo, object> firstValues = typeof(VariblesGlobal)
+        .GetFields(BindingFlags.Public | BindingFlags.Static).ToDictionary(f => f, f => f.GetValue(null));
+
     protected GameTest()
     {
-        typeof(VariblesGlobal).TypeInitializer.Invoke(null, null);
+        // Lets the last test's pending scene start before the state is put back.
+        PlayerLoop.Frame(Host.FrameTime);
+        ResetGlobals();
         File.Delete("save.txt");
         CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = new CultureInfo("en-US");
+    }
+
+    protected static void ResetGlobals()
+    {
+        foreach (KeyValuePair<FieldInfo, object> first in firstValues) first.Key.SetValue(null, first.Value);
     }
 
     /// <summary>Saves the globals, as the game does before it changes scene, and loads the scene.</summary>
