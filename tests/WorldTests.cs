@@ -160,10 +160,11 @@ public class WorldTests : GameTest
         Do("wait 0.5");
         Assert.Equal(180, label.transform.eulerAngles.y, 0);
 
-        Object.Instantiate(Resources.Load("Sound/soundCoin"));
-        Do("wait 0.2");
-        Assert.NotNull(GameObject.Find("soundCoin(Clone)"));
-        Do("wait 0.4");
-        Assert.Null(GameObject.Find("soundCoin(Clone)"));
+
+        Play("Etag1");
+        Do("walk Door1", "tap Door1");
+        Assert.NotNull(GameObject.Find("soundDoor(Clone)"));
+        Do("wait 0.5");
+        Assert.Null(GameObject.Find("soundDoor(Clone)"));
     }
 }
