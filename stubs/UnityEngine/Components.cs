@@ -37,7 +37,7 @@ namespace UnityEngine
     {
         public bool enabled = true;
         private Material material_;
-        public Material material { get { return material_ ??= new Material(); } set { material_ = value; } }
+        public Material material { get { return material_ ??= new Material(); } }
     }
 
     public class MeshRenderer : Renderer
@@ -120,8 +120,6 @@ namespace UnityEngine.AI
         public bool isStopped;
         internal bool hasPath;
         private Vector3 target;
-
-        public Vector3 destination { get { return hasPath ? target : transform.position; } set { SetDestination(value); } }
 
         public bool SetDestination(Vector3 target)
         {

@@ -64,8 +64,6 @@ namespace UnityEngine
             return Axis(0, 1, 0, e.y) * Axis(1, 0, 0, e.x) * Axis(0, 0, 1, e.z);
         }
 
-        public static Quaternion Euler(float x, float y, float z) { return Euler(new Vector3(x, y, z)); }
-
         private static Quaternion Axis(float ax, float ay, float az, float degrees)
         {
             double h = degrees * Math.PI / 360;

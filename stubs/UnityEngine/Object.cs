@@ -74,8 +74,6 @@ namespace UnityEngine
             return null;
         }
 
-        public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
-
         public Component AddComponent(Type type)
         {
             Component c = (Component)Activator.CreateInstance(type, true);
@@ -153,25 +151,20 @@ namespace UnityEngine
     {
         public Vector3 localPosition;
         public Quaternion localRotation = Quaternion.identity;
-        internal Transform parent_;
         internal readonly List<Transform> children = new List<Transform>();
 
-        public Transform parent
-        {
-            get { return parent_; }
-            set { SetParent(value, true); }
-        }
+        public Transform parent { get; private set; }
 
         public Vector3 position
         {
-            get { return parent_ == null ? localPosition : parent_.position + parent_.rotation * localPosition; }
-            set { localPosition = parent_ == null ? value : Quaternion.Inverse(parent_.rotation) * (value - parent_.position); }
+            get { return parent == null ? localPosition : parent.position + parent.rotation * localPosition; }
+            set { localPosition = parent == null ? value : Quaternion.Inverse(parent.rotation) * (value - parent.position); }
         }
 
         public Quaternion rotation
         {
-            get { return parent_ == null ? localRotation : parent_.rotation * localRotation; }
-            set { localRotation = parent_ == null ? value : Quaternion.Inverse(parent_.rotation) * value; }
+            get { return parent == null ? localRotation : parent.rotation * localRotation; }
+            set { localRotation = parent == null ? value : Quaternion.Inverse(parent.rotation) * value; }
         }
 
         public Vector3 eulerAngles
@@ -184,9 +177,9 @@ namespace UnityEngine
         {
             Vector3 p = position;
             Quaternion r = rotation;
-            if (parent_ != null) parent_.children.Remove(this);
+            if (parent != null) parent.children.Remove(this);
             else SceneObjects.roots.Remove(gameObject);
-            parent_ = newParent;
+            parent = newParent;
             if (newParent != null) newParent.children.Add(this);
             else SceneObjects.roots.Add(gameObject);
             if (worldPositionStays)
