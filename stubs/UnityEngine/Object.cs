@@ -23,22 +23,21 @@ namespace UnityEngine
         public override bool Equals(object other) { return other is Object o ? this == o : other == null && this == null; }
         public override int GetHashCode() { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this); }
 
+        /// <summary>A copy of the game object's hierarchy, named NAME(Clone), in the scene at once.</summary>
         public static Object Instantiate(Object original)
         {
             if (original == null) throw new ArgumentException("The Object you want to instantiate is null.");
-            GameObject source = original as GameObject ?? ((Component)original).gameObject;
-            GameObject copy = source.Copy(new Dictionary<object, object>());
-            copy.name = source.name + "(Clone)";
+            GameObject copy = ((GameObject)original).Copy(new Dictionary<object, object>());
+            copy.name = original.name + "(Clone)";
             SceneObjects.roots.Add(copy);
-            return original is GameObject ? copy : (Object)copy.GetComponent(original.GetType());
+            return copy;
         }
 
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
         {
-            Object copy = Instantiate(original);
-            Transform t = copy is GameObject g ? g.transform : ((Component)copy).transform;
-            t.position = position;
-            t.rotation = rotation;
+            GameObject copy = (GameObject)Instantiate(original);
+            copy.transform.position = position;
+            copy.transform.rotation = rotation;
             return copy;
         }
 
