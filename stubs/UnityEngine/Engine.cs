@@ -56,9 +56,9 @@ namespace UnityEngine
                 foreach (MonoBehaviour b in waiting)
                 {
                     b.started = true;
-                    Call(b, "Start");
+                    b.Receive("Start", Array.Empty<object>());
                 }
-            foreach (MonoBehaviour b in Behaviours().ToArray()) if (!b.destroyed) Call(b, "Update");
+            foreach (MonoBehaviour b in Behaviours().ToArray()) if (!b.destroyed) b.Receive("Update", Array.Empty<object>());
             foreach (Object o in pendingDestroys.ToArray()) DestroyNow(o);
             pendingDestroys.Clear();
             if (pendingScene != null) LoadPendingScene();
@@ -67,14 +67,6 @@ namespace UnityEngine
         private static IEnumerable<MonoBehaviour> Behaviours()
         {
             return Object.FindObjectsOfType<MonoBehaviour>().Where(b => b.enabled);
-        }
-
-        private static void Call(MonoBehaviour b, string message)
-        {
-            MethodInfo m = b.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes);
-            if (m == null) return;
-            try { m.Invoke(b, null); }
-            catch (TargetInvocationException e) { Debug.LogException(e.InnerException); }
         }
 
         /// <summary>

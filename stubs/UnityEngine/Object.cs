@@ -93,13 +93,7 @@ namespace UnityEngine
         public void SendMessage(string methodName, params object[] args)
         {
             foreach (Component c in components.ToArray())
-            {
-                if (!(c is MonoBehaviour) || c.destroyed) continue;
-                MethodInfo m = c.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                if (m == null || m.GetParameters().Length != args.Length) continue;
-                try { m.Invoke(c, args); }
-                catch (TargetInvocationException e) { Debug.LogException(e.InnerException); }
-            }
+                if (c is MonoBehaviour b && !b.destroyed) b.Receive(methodName, args);
         }
 
         internal GameObject Copy(Dictionary<object, object> map)
@@ -144,6 +138,14 @@ namespace UnityEngine
 
     public class MonoBehaviour : Behaviour
     {
+        /// <summary>A message is found by name, private ones included; an exception in it is printed.</summary>
+        internal void Receive(string message, object[] args)
+        {
+            MethodInfo m = GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            if (m == null || m.GetParameters().Length != args.Length) return;
+            try { m.Invoke(this, args); }
+            catch (TargetInvocationException e) { Debug.LogException(e.InnerException); }
+        }
     }
 
     public class Transform : Component
