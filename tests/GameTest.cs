@@ -59,6 +59,11 @@ public abstract class GameTest
         return printed.ToString();
     }
 
+    protected static void PutPlayer(Vector3 position)
+    {
+        GameObject.Find("FPSController").transform.position = position;
+    }
+
     protected static string TextOf(string name)
     {
         return GameObject.Find(name).GetComponent<Text>().text;

@@ -75,8 +75,7 @@ public class QuestTests : GameTest
         Play("Etag1");
         Do("tap Sweets");
         Assert.Equal(1, VariblesGlobal.SearchObject9);
-        GameObject player = GameObject.Find("FPSController");
-        player.transform.position = GameObject.Find("Sweets").transform.position + new Vector3(3, 0, 0);
+        PutPlayer(GameObject.Find("Sweets").transform.position + new Vector3(3, 0, 0));
         Do("tap Sweets");
         Assert.Equal(2, VariblesGlobal.SearchObject9);
         Assert.Null(GameObject.Find("Sweets"));

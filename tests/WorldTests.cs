@@ -5,11 +5,6 @@ using Xunit;
 /// <summary>Vending machines, hooligans, doors, people, controls and scenery.</summary>
 public class WorldTests : GameTest
 {
-    private static void PutPlayer(Vector3 position)
-    {
-        GameObject.Find("FPSController").transform.position = position;
-    }
-
     [Fact]
     public void AVendingMachineSellsWaterForFiveCoins()
     {
