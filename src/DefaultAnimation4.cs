@@ -55,6 +55,8 @@ public class DefaultAnimation4: MonoBehaviour
 		if(TimerCry <= 0)
 		{
 			State = 0;
+			navMeshAgent.isStopped = false;
+			return;
 		}
 		// Warping to CryPosition every frame holds the thief in place while it cries.
 		TeleporteT(CryPosition);
@@ -230,6 +232,7 @@ public class DefaultAnimation4: MonoBehaviour
 			CoinYkral--;
 			VariblesGlobal.Coins++;
 			IntCoins.ChangeCoins();
+			MainMenu.SaveData();
 			GameObject myVFXInstance3 = Instantiate(Resources.Load("Sound/soundCoin")) as GameObject;
 			myVFXInstance3.transform.position = gameObject.transform.position;
 		}

@@ -15,7 +15,7 @@ public class FindObject : MonoBehaviour {
 	void Start () {
 		Player= GameObject.Find("FPSController");
 		// Items whose task is not active (flag not 1) remove themselves at load, so only the
-		// current task's item stays in the scene. Number 6 is never removed here.
+		// current task's item stays in the scene.
 		switch (Number)
 		{
 			case 1:
@@ -54,6 +54,10 @@ public class FindObject : MonoBehaviour {
 				break;
 
 			case 6:
+				if(VariblesGlobal.SearchObject6!=1)
+				{
+					Destroy(gameObject);
+				}
 				break;
 
 			case 7:

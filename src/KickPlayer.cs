@@ -76,6 +76,7 @@ public class KickPlayer : MonoBehaviour
 			VariblesGlobal.PlayerWater -= VariblesGlobal.PlayerHaWater;
 			VariblesGlobal.Coins--;
 			IntCoins.ChangeCoins();
+			MainMenu.SaveData();
 			Destroy(gameObject);
 		}
 	}

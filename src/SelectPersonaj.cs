@@ -11,9 +11,8 @@ public class SelectPersonaj : MonoBehaviour
     private GameObject imgLock;
     void Start(){
         imgLock = GameObject.Find("imgLock");
-        // Hidden at start because the default selection is assumed to be the unlocked one. It is
-        // updated only after the first arrow press.
-        imgLock.SetActive(false);
+        // Shown at start for the selection as it stands, which may be a saved locked one.
+        UpdateImgLock();
     }
 
     public void SelectLeft()

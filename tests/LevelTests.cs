@@ -37,9 +37,8 @@ public class LevelTests : GameTest
         Do("walk LoadSchool");
         Assert.Equal("Etag1", Scene());
         Assert.Equal(new Vector3(0, 0, -10), GameObject.Find("FPSController").transform.position);
+        Assert.Equal("1", SavedValue("Etag"));
 
-        VariblesGlobal.Etag = 1;
-        Play("Etag1");
         Do("walk Stairs12");
         Assert.NotNull(GameObject.Find("PanelLoading"));
         Do("wait 4.5");

@@ -57,8 +57,12 @@ public class MenuTests : GameTest
     [Fact]
     public void ALockedCharacterDoesNotPlay()
     {
+        VariblesGlobal.PlayerSelect = 1;
+        MainMenu.SaveData();
+        ResetGlobals();
         Host.Start();
-        Do("press Menu SelectRight", "press Menu StartGame");
+        Assert.NotNull(GameObject.Find("imgLock"));
+        Do("press Menu StartGame");
         Assert.Equal("Main", Scene());
         Assert.Equal(VariblesGlobalText.UI14, TextOf("SimpleMessageText"));
         Do("press SimpleMessage Close");

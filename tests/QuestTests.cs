@@ -62,8 +62,7 @@ public class QuestTests : GameTest
         Play("Etag2");
         Assert.NotNull(GameObject.Find("Saw"));
         Assert.Null(GameObject.Find("GearWheel"));
-        // The gate key is never removed at load.
-        Assert.NotNull(GameObject.Find("GateKey"));
+        Assert.Null(GameObject.Find("GateKey"));
         Do("walk Saw");
         Assert.Equal(2, VariblesGlobal.SearchObject1);
     }

@@ -56,6 +56,21 @@ public class WorldTests : GameTest
         coins = VariblesGlobal.Coins;
         Do("wait 3");
         Assert.Equal(coins, VariblesGlobal.Coins);
+        Assert.Equal(coins.ToString(), SavedValue("Coins"));
+
+        // After the cry he goes after the player again and robs; what he took is saved, so the
+        // next start keeps it. The player gets out of his reach first, so no theft ends meanwhile.
+        Vector3 cried = hooligan.transform.position;
+        Do("wait 16.5");
+        PutPlayer(new Vector3(0, 0, 45));
+        Do("wait 1");
+        Assert.NotEqual(cried, hooligan.transform.position);
+        Do("wait 12");
+        PutPlayer(new Vector3(0, 0, 200));
+        Do("wait 1");
+        coins = VariblesGlobal.Coins;
+        Host.Start();
+        Assert.Equal(coins, VariblesGlobal.Coins);
     }
 
     [Fact]
