@@ -24,6 +24,8 @@ public class AdMob : MonoBehaviour
         rewarded.OnUserEarnedReward += HandleUserEarnedReward;
         rewarded.OnAdClosed += HandleRewardedAdClosed;
         rewarded.LoadAd(new AdRequest());
+        // A new scene has no video open, so a close left over from an earlier scene is cleared.
+        VariblesGlobal.ShowADrewadClosed = false;
 
         // Set before the scene changed, by starting play or changing floor.
         if (VariblesGlobal.ShowADinter)
@@ -47,6 +49,8 @@ public class AdMob : MonoBehaviour
             }
             else
             {
+                // The request ends here, so its type does not go with the next video.
+                VariblesGlobal.ShowADrewadType = string.Empty;
                 VariblesGlobal.SimpleMessageText = VariblesGlobalText.ADerror;
                 VariblesGlobal.SimpleMessageTitle = VariblesGlobalText.MessageTitle;
                 GameObject SMessage = Instantiate(Resources.Load("UI/SimpleMessage")) as GameObject;

@@ -147,7 +147,8 @@ public class LevelTests : GameTest
     public void ThePresentPaysForAVideoAndGoesAway()
     {
         VariblesGlobal.Coins = 3;
-        Play("Etag2");
+        Host.Start();
+        Do("press Menu SelectRight", "press imgLock UnlockCharacter", "press Menu StartGame");
         Do("press icoPresent ShowADrewad");
         Assert.Equal(15, VariblesGlobal.Coins);
         Assert.Equal("15", TextOf("intCoinsText"));

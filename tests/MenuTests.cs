@@ -91,6 +91,11 @@ public class MenuTests : GameTest
         Do("press Menu SelectRight", "press imgLock UnlockCharacter");
         Assert.Equal(VariblesGlobalText.ADerror, TextOf("SimpleMessageText"));
         Assert.Equal(0, VariblesGlobal.BlockPlayers);
+
+        // The level's video is loaded, and pays coins.
+        Do("press SimpleMessage Close", "press Menu SelectLeft", "press Menu StartGame", "press icoPresent ShowADrewad");
+        Assert.Equal(12, VariblesGlobal.Coins);
+        Assert.Equal(0, VariblesGlobal.BlockPlayers);
     }
 
     [Fact]
