@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Object = UnityEngine.Object;
@@ -28,17 +29,18 @@ public static class Host
         }
     }
 
-    /// <summary>tap NAME, press NAME METHOD, walk NAME or wait SECONDS.</summary>
+    /// <summary>tap NAME, press NAME METHOD, walk NAME, wait SECONDS or drag NAME DX DY [SECONDS].</summary>
     public static void Command(string line)
     {
         string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
         float seconds = 0;
-        if (words.Length == 2 && words[0] == "wait" && float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out seconds))
+        if (words.Length == 2 && words[0] == "wait" && Number(words[1], out seconds))
         {
             Run(seconds);
             return;
         }
-        if (!(words.Length == 2 && (words[0] == "tap" || words[0] == "walk") || words.Length == 3 && words[0] == "press"))
+        if (!(words.Length == 2 && (words[0] == "tap" || words[0] == "walk") || words.Length == 3 && words[0] == "press"
+            || (words.Length == 4 || words.Length == 5) && words[0] == "drag"))
         {
             Console.WriteLine("Unknown command: " + line);
             return;
@@ -63,8 +65,33 @@ public static class Host
                 GameObject player = GameObject.Find("FPSController");
                 player.GetComponent<CharacterController>().Move(target.transform.position - player.transform.position);
                 break;
+            case "drag":
+                float dx, dy;
+                if (!Number(words[2], out dx) || !Number(words[3], out dy) || words.Length == 5 && !Number(words[4], out seconds))
+                {
+                    Console.WriteLine("Unknown command: " + line);
+                    return;
+                }
+                Drag(target, new Vector2(dx, dy), seconds);
+                break;
         }
         Run(0.1f);
+    }
+
+    /// <summary>Pointer down on the object, a drag of the offset in pixels, held, then pointer up.</summary>
+    private static void Drag(GameObject target, Vector2 offset, float seconds)
+    {
+        PointerEventData pointer = new PointerEventData();
+        target.GetComponent<IPointerDownHandler>()?.OnPointerDown(pointer);
+        pointer.position = pointer.delta = offset;
+        target.GetComponent<IDragHandler>()?.OnDrag(pointer);
+        Run(seconds);
+        target.GetComponent<IPointerUpHandler>()?.OnPointerUp(pointer);
+    }
+
+    private static bool Number(string text, out float value)
+    {
+        return float.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value);
     }
 
     /// <summary>A UI button: calls the public method of that name on the object's components.</summary>

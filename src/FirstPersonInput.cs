@@ -1,21 +1,35 @@
 using UnityEngine;
 
 /// <summary>
-/// Holds references to the on-screen joystick and button, set in the Inspector.
+/// Moves the player each frame: the arrows' vector plus the joystick's direction, turned the way
+/// the player faces, at PlayerHaSpeed units a second. While the button is held on the ground the
+/// player jumps, and falls back under gravity.
 /// </summary>
 public class FirstPersonInput : MonoBehaviour
 {
     public FixedJoystick LeftJoustick;
     public FixedButton Button;
+    private const float JumpSpeed = 5f;
+    private const float Gravity = 9.81f;
+    private GameObject Player;
+    private float VerticalSpeed;
     // Start is called before the first frame update
     void Start()
     {
-        
+        Player = GameObject.Find("FPSController");
     }
 
     // Update is called once per frame
     void Update()
     {
-        
+        CharacterController controller = Player.GetComponent<CharacterController>();
+        Vector2 input = controll.ControlVector + LeftJoustick.Direction;
+        if (controller.isGrounded)
+        {
+            VerticalSpeed = Button.Pressed ? JumpSpeed : 0;
+        }
+        VerticalSpeed -= Gravity * Time.deltaTime;
+        Vector3 move = Player.transform.rotation * new Vector3(input.x, 0, input.y) * VariblesGlobal.PlayerHaSpeed;
+        controller.Move((move + Vector3.up * VerticalSpeed) * Time.deltaTime);
     }
 }

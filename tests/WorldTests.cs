@@ -133,22 +133,26 @@ public class WorldTests : GameTest
     }
 
     [Fact]
-    public void OnScreenControlsSetTheDirectionAndTheButton()
+    public void OnScreenControlsWalkTurnAndLiftThePlayer()
     {
-        Play("Etag1");
-        Do("press Arrows ControlUpDown");
-        Assert.Equal(new Vector2(0, 1), controll.ControlVector);
-        Do("press Arrows ControlLeftDown");
-        Assert.Equal(new Vector2(-1, 0), controll.ControlVector);
-        Do("press Arrows ControlLeftUp");
-        Assert.Equal(new Vector2(0, 0), controll.ControlVector);
+        // Character -2's speed, 5 units a second; each walk below lasts 1 s.
+        VariblesGlobal.PlayerHaSpeed = 5;
+        Play("PreSchool");
+        Transform player = GameObject.Find("FPSController").transform;
+        Do("press Arrows ControlUpDown", "wait 0.9", "press Arrows ControlUpUp");
+        Assert.Equal(5, player.position.z, 2);
 
-        FirstPersonInput input = GameObject.Find("FirstPersonInput").GetComponent<FirstPersonInput>();
-        Assert.Same(GameObject.Find("Joystick").GetComponent<FixedJoystick>(), input.LeftJoustick);
-        Do("press ButtonAction OnPointerDown");
-        Assert.True(input.Button.Pressed);
-        Do("press ButtonAction OnPointerUp");
-        Assert.False(input.Button.Pressed);
+        // 360 pixels at the first sensitivity, 0.5, turn the player round.
+        Do("drag TouchField 360 0", "press Arrows ControlUpDown", "wait 0.9", "press Arrows ControlUpUp");
+        Assert.Equal(0, player.position.z, 2);
+        Do("drag Joystick 0 100 1");
+        Assert.Equal(-5, player.position.z, 2);
+        Assert.Equal(0, player.position.x, 2);
+
+        Do("press ButtonAction OnPointerDown", "wait 0.2");
+        Assert.True(player.position.y > 0.5f);
+        Do("press ButtonAction OnPointerUp", "wait 2");
+        Assert.Equal(0, player.position.y);
     }
 
     [Fact]

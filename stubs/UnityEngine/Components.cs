@@ -53,7 +53,16 @@ namespace UnityEngine
 
     public class CharacterController : Collider
     {
-        public void Move(Vector3 motion) { transform.position = transform.position + motion; }
+        public bool isGrounded { get; private set; }
+
+        /// <summary>y 0 is the ground, which a move does not go below.</summary>
+        public void Move(Vector3 motion)
+        {
+            Vector3 position = transform.position + motion;
+            isGrounded = position.y <= 0;
+            if (isGrounded) position.y = 0;
+            transform.position = position;
+        }
     }
 
     public class Collision
@@ -150,6 +159,12 @@ namespace UnityEngine.EventSystems
 {
     public class PointerEventData
     {
+        public Vector2 position, delta;
+    }
+
+    public interface IDragHandler
+    {
+        void OnDrag(PointerEventData eventData);
     }
 
     public interface IPointerDownHandler
