@@ -33,14 +33,15 @@ public static class Host
     public static void Command(string line)
     {
         string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-        float seconds = 0;
+        float seconds = 0, dx = 0, dy = 0;
         if (words.Length == 2 && words[0] == "wait" && Number(words[1], out seconds))
         {
             Run(seconds);
             return;
         }
         if (!(words.Length == 2 && (words[0] == "tap" || words[0] == "walk") || words.Length == 3 && words[0] == "press"
-            || (words.Length == 4 || words.Length == 5) && words[0] == "drag"))
+            || (words.Length == 4 || words.Length == 5) && words[0] == "drag" && Number(words[2], out dx) && Number(words[3], out dy)
+            && (words.Length == 4 || Number(words[4], out seconds))))
         {
             Console.WriteLine("Unknown command: " + line);
             return;
@@ -66,12 +67,6 @@ public static class Host
                 player.GetComponent<CharacterController>().Move(target.transform.position - player.transform.position);
                 break;
             case "drag":
-                float dx, dy;
-                if (!Number(words[2], out dx) || !Number(words[3], out dy) || words.Length == 5 && !Number(words[4], out seconds))
-                {
-                    Console.WriteLine("Unknown command: " + line);
-                    return;
-                }
                 Drag(target, new Vector2(dx, dy), seconds);
                 break;
         }

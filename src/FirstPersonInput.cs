@@ -11,25 +11,24 @@ public class FirstPersonInput : MonoBehaviour
     public FixedButton Button;
     private const float JumpSpeed = 5f;
     private const float Gravity = 9.81f;
-    private GameObject Player;
+    private CharacterController PlayerController;
     private float VerticalSpeed;
     // Start is called before the first frame update
     void Start()
     {
-        Player = GameObject.Find("FPSController");
+        PlayerController = GameObject.Find("FPSController").GetComponent<CharacterController>();
     }
 
     // Update is called once per frame
     void Update()
     {
-        CharacterController controller = Player.GetComponent<CharacterController>();
         Vector2 input = controll.ControlVector + LeftJoustick.Direction;
-        if (controller.isGrounded)
+        if (PlayerController.isGrounded)
         {
             VerticalSpeed = Button.Pressed ? JumpSpeed : 0;
         }
         VerticalSpeed -= Gravity * Time.deltaTime;
-        Vector3 move = Player.transform.rotation * new Vector3(input.x, 0, input.y) * VariblesGlobal.PlayerHaSpeed;
-        controller.Move((move + Vector3.up * VerticalSpeed) * Time.deltaTime);
+        Vector3 move = PlayerController.transform.rotation * new Vector3(input.x, 0, input.y) * VariblesGlobal.PlayerHaSpeed;
+        PlayerController.Move((move + Vector3.up * VerticalSpeed) * Time.deltaTime);
     }
 }
