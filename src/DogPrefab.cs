@@ -100,7 +100,7 @@ public class DogPrefab : MonoBehaviour
     }
     private void State0()
     {
-        SetAnimate("Run");
+        SetAnimate("isRun");
        
         navMeshAgent.SetDestination(Player.transform.position);
 

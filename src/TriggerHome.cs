@@ -21,9 +21,9 @@ public class TriggerHome : MonoBehaviour
         }    
         else
         {
-            // During task 13, entering starts the key search with SearchObject13 set to 1, and
-            // progress is saved.
-            if (other.tag == "Player" && VariblesGlobal.Task ==13)
+            // During task 13, the first entry in a scene starts the key search with SearchObject13
+            // set to 1, and progress is saved.
+            if (other.tag == "Player" && VariblesGlobal.Task ==13 && State == 0)
             {
                 VariblesGlobal.SearchObject13 = 1;
                 State = 1;

@@ -86,6 +86,7 @@ public class QuestTests : GameTest
         VariblesGlobal.Task = 13;
         Play("PreSchool");
         Assert.Equal(-50, GameObject.Find("keyHome").transform.position.y);
+        Assert.True(GameObject.Find("Dog").GetComponent<Animator>().GetBool("isRun"));
         Do("walk Home");
         Assert.Equal(VariblesGlobalText.UI17, TextOf("SimpleMessageText"));
         Assert.Equal("1", SavedValue("SearchObject13"));
