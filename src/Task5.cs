@@ -35,9 +35,9 @@ public class Task5 : MonoBehaviour
 
                         VariblesGlobal.SimpleMessageText = VariblesGlobalText.Task5;
                         VariblesGlobal.SimpleMessageTitle = VariblesGlobalText.MessageTitle;
-                        GameObject SimpleMessage = Instantiate(Resources.Load("UI/SimpleMessage")) as GameObject;
-                        SimpleMessage.name = "SimpleMessage";
-                        SimpleMessage.transform.SetParent(GameObject.Find("Canvas").transform, false);
+                        GameObject SMessage = Instantiate(Resources.Load("UI/SimpleMessage")) as GameObject;
+                        SMessage.name = "SimpleMessage";
+                        SMessage.transform.SetParent(GameObject.Find("Canvas").transform, false);
                         MainMenu.SaveData();
                     }
                 }
@@ -46,9 +46,9 @@ public class Task5 : MonoBehaviour
                 {
                     VariblesGlobal.SimpleMessageText = VariblesGlobalText.Task5ask;
                     VariblesGlobal.SimpleMessageTitle = VariblesGlobalText.MessageTitle;
-                    GameObject SimpleMessage = Instantiate(Resources.Load("UI/SimpleMessage")) as GameObject;
-                    SimpleMessage.name = "SimpleMessage";
-                    SimpleMessage.transform.SetParent(GameObject.Find("Canvas").transform, false);
+                    GameObject SMessage = Instantiate(Resources.Load("UI/SimpleMessage")) as GameObject;
+                    SMessage.name = "SimpleMessage";
+                    SMessage.transform.SetParent(GameObject.Find("Canvas").transform, false);
 
                     // The task number moves on before Destroy, which only takes effect at the end
                     // of the frame. On the next frame the Task == 5 check then fails, so the 12

@@ -34,9 +34,9 @@ public class Task6 : MonoBehaviour
                         VariblesGlobal.SimpleMessageTitle = VariblesGlobalText.MessageTitle;
                         // The message globals are filled before Instantiate, because Instantiate
                         // already runs the new object's Awake.
-                        GameObject SimpleMessage = Instantiate(Resources.Load("UI/SimpleMessage")) as GameObject;
-                        SimpleMessage.name = "SimpleMessage";
-                        SimpleMessage.transform.SetParent(GameObject.Find("Canvas").transform, false);
+                        GameObject SMessage = Instantiate(Resources.Load("UI/SimpleMessage")) as GameObject;
+                        SMessage.name = "SimpleMessage";
+                        SMessage.transform.SetParent(GameObject.Find("Canvas").transform, false);
                         MainMenu.SaveData();
                     }
                 }
@@ -47,9 +47,9 @@ public class Task6 : MonoBehaviour
                 {
                     VariblesGlobal.SimpleMessageText = VariblesGlobalText.Task6ask;
                     VariblesGlobal.SimpleMessageTitle = VariblesGlobalText.MessageTitle;
-                    GameObject SimpleMessage = Instantiate(Resources.Load("UI/SimpleMessage")) as GameObject;
-                    SimpleMessage.name = "SimpleMessage";
-                    SimpleMessage.transform.SetParent(GameObject.Find("Canvas").transform, false);
+                    GameObject SMessage = Instantiate(Resources.Load("UI/SimpleMessage")) as GameObject;
+                    SMessage.name = "SimpleMessage";
+                    SMessage.transform.SetParent(GameObject.Find("Canvas").transform, false);
 
                     // This is set before the Destroy calls, which wait for the end of the frame.
                     // The Task == 6 check then blocks a second payout on the next frame.

@@ -33,9 +33,9 @@ public class Task7 : MonoBehaviour
 
                         VariblesGlobal.SimpleMessageText = VariblesGlobalText.Task7;
                         VariblesGlobal.SimpleMessageTitle = VariblesGlobalText.MessageTitle;
-                        GameObject SimpleMessage = Instantiate(Resources.Load("UI/SimpleMessage")) as GameObject;
-                        SimpleMessage.name = "SimpleMessage";
-                        SimpleMessage.transform.SetParent(GameObject.Find("Canvas").transform, false);
+                        GameObject SMessage = Instantiate(Resources.Load("UI/SimpleMessage")) as GameObject;
+                        SMessage.name = "SimpleMessage";
+                        SMessage.transform.SetParent(GameObject.Find("Canvas").transform, false);
                         MainMenu.SaveData();
                     }
                 }
@@ -44,13 +44,13 @@ public class Task7 : MonoBehaviour
                 {
                     VariblesGlobal.SimpleMessageText = VariblesGlobalText.Task7ask;
                     VariblesGlobal.SimpleMessageTitle = VariblesGlobalText.MessageTitle;
-                    GameObject SimpleMessage = Instantiate(Resources.Load("UI/SimpleMessage")) as GameObject;
+                    GameObject SMessage = Instantiate(Resources.Load("UI/SimpleMessage")) as GameObject;
                     // Instantiate names the copy with a "(Clone)" suffix, and this gives it the
                     // plain name.
-                    SimpleMessage.name = "SimpleMessage";
+                    SMessage.name = "SimpleMessage";
                     // Passing false keeps the prefab's local layout under the Canvas instead of
                     // preserving its world position.
-                    SimpleMessage.transform.SetParent(GameObject.Find("Canvas").transform, false);
+                    SMessage.transform.SetParent(GameObject.Find("Canvas").transform, false);
 
                     // The task advances before the object is destroyed at the end of the frame.
                     // The Task == 7 check then prevents a repeat reward of 12 coins on the next

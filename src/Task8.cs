@@ -33,9 +33,9 @@ public class Task8 : MonoBehaviour
 
                         VariblesGlobal.SimpleMessageText = VariblesGlobalText.Task8;
                         VariblesGlobal.SimpleMessageTitle = VariblesGlobalText.MessageTitle;
-                        GameObject SimpleMessage = Instantiate(Resources.Load("UI/SimpleMessage")) as GameObject;
-                        SimpleMessage.name = "SimpleMessage";
-                        SimpleMessage.transform.SetParent(GameObject.Find("Canvas").transform, false);
+                        GameObject SMessage = Instantiate(Resources.Load("UI/SimpleMessage")) as GameObject;
+                        SMessage.name = "SimpleMessage";
+                        SMessage.transform.SetParent(GameObject.Find("Canvas").transform, false);
                         // The save happens after the flag is already 1, so the stored progress
                         // marks the intro as shown.
                         MainMenu.SaveData();
@@ -47,9 +47,9 @@ public class Task8 : MonoBehaviour
                 {
                     VariblesGlobal.SimpleMessageText = VariblesGlobalText.Task8ask;
                     VariblesGlobal.SimpleMessageTitle = VariblesGlobalText.MessageTitle;
-                    GameObject SimpleMessage = Instantiate(Resources.Load("UI/SimpleMessage")) as GameObject;
-                    SimpleMessage.name = "SimpleMessage";
-                    SimpleMessage.transform.SetParent(GameObject.Find("Canvas").transform, false);
+                    GameObject SMessage = Instantiate(Resources.Load("UI/SimpleMessage")) as GameObject;
+                    SMessage.name = "SimpleMessage";
+                    SMessage.transform.SetParent(GameObject.Find("Canvas").transform, false);
 
                     // This changes before the Destroy calls, which wait until the end of the
                     // frame. The Task == 8 check then keeps the coins from being added again on

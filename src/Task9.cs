@@ -35,9 +35,9 @@ public class Task9 : MonoBehaviour
 								VariblesGlobal.SearchObject12 = 1;
 		VariblesGlobal.SimpleMessageText= VariblesGlobalText.Task9;
 		VariblesGlobal.SimpleMessageTitle = VariblesGlobalText.MessageTitle;
-		var prefabPRefab = Instantiate (Resources.Load ("UI/SimpleMessage")) as GameObject;
-		prefabPRefab.name = "SimpleMessage";
-		prefabPRefab.transform.SetParent(GameObject.Find("Canvas").transform, false);
+		var SMessage = Instantiate (Resources.Load ("UI/SimpleMessage")) as GameObject;
+		SMessage.name = "SimpleMessage";
+		SMessage.transform.SetParent(GameObject.Find("Canvas").transform, false);
 		MainMenu.SaveData();
 		
 						}
@@ -50,9 +50,9 @@ public class Task9 : MonoBehaviour
 		
 		VariblesGlobal.SimpleMessageText= VariblesGlobalText.Task9ask;
 		VariblesGlobal.SimpleMessageTitle = VariblesGlobalText.MessageTitle;
-		var prefabPRefab = Instantiate (Resources.Load ("UI/SimpleMessage")) as GameObject;
-		prefabPRefab.name = "SimpleMessage";
-		prefabPRefab.transform.SetParent(GameObject.Find("Canvas").transform, false);
+		var SMessage = Instantiate (Resources.Load ("UI/SimpleMessage")) as GameObject;
+		SMessage.name = "SimpleMessage";
+		SMessage.transform.SetParent(GameObject.Find("Canvas").transform, false);
 		
 		
 		// Task becomes 10, so the check above fails from the next frame and the reward is paid
