@@ -65,9 +65,9 @@ public class DogPrefab : MonoBehaviour
     {
         // Speed is judged from movement since the last frame. More than 0.01 units in one frame
         // plays the run animation.
-        Vector3 CarPosVector = transform.position - lastPos;
+        Vector3 deltaPos = transform.position - lastPos;
         lastPos = transform.position;
-        if (CarPosVector.magnitude > 0.01f)
+        if (deltaPos.magnitude > 0.01f)
         {
             SetAnimate("isRun");
         }

@@ -70,8 +70,8 @@ public class Door : MonoBehaviour
         }
 
 
-        GameObject LoadSmoke = Instantiate(Resources.Load("Sound/soundDoor")) as GameObject;
-        LoadSmoke.transform.position = gameObject.transform.position;
+        GameObject soundDoor = Instantiate(Resources.Load("Sound/soundDoor")) as GameObject;
+        soundDoor.transform.position = gameObject.transform.position;
     }
 
 }
