@@ -100,10 +100,9 @@ public class DefaultAnimation4: MonoBehaviour
 				if (Vector3.Distance(Player.transform.position,transform.position) <= 3)
 				{
 					SetAnimate("Action");
-					GameObject ObjMessage3 = GameObject.Find("KickPlayer");
 					// Only one KickPlayer object at a time, so a theft is counted at most once per
 					// active kick.
-					if(ObjMessage3 == null)
+					if(GameObject.Find("KickPlayer") == null)
 					{
 						GameObject myVFXInstance = Instantiate(Resources.Load("KickPlayer")) as GameObject;
 						myVFXInstance.name = "KickPlayer";
@@ -233,8 +232,8 @@ public class DefaultAnimation4: MonoBehaviour
 			VariblesGlobal.Coins++;
 			IntCoins.ChangeCoins();
 			MainMenu.SaveData();
-			GameObject myVFXInstance3 = Instantiate(Resources.Load("Sound/soundCoin")) as GameObject;
-			myVFXInstance3.transform.position = gameObject.transform.position;
+			GameObject soundCoin = Instantiate(Resources.Load("Sound/soundCoin")) as GameObject;
+			soundCoin.transform.position = gameObject.transform.position;
 		}
 		if(Lifes <= 0)
 		{

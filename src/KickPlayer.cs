@@ -19,14 +19,13 @@ public class KickPlayer : MonoBehaviour
 	//--------------------------------------
 	void Start()
 	{
-		GameObject Message2 = GameObject.Find("MessageGame");
-		if(Message2 == null)
+		if(GameObject.Find("MessageGame") == null)
 		{
 			VariblesGlobal.MessageGameText = VariblesGlobalText.UI15;
 			
-			GameObject myVFXInstance22 = Instantiate(Resources.Load("UI/MessageGame")) as GameObject;
-			myVFXInstance22.name = "MessageGame";
-			myVFXInstance22.transform.SetParent(GameObject.Find("Canvas").transform, false);
+			GameObject theMessage = Instantiate(Resources.Load("UI/MessageGame")) as GameObject;
+			theMessage.name = "MessageGame";
+			theMessage.transform.SetParent(GameObject.Find("Canvas").transform, false);
 		}
 		Player = GameObject.Find("FPSController");
 		Yposition = transform.position.y;

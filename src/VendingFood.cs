@@ -48,24 +48,23 @@ public class VendingFood: MonoBehaviour
 					// overflow is lost while the 5 coins are still spent.
 					if(VariblesGlobal.PlayerFood > 100)VariblesGlobal.PlayerFood = 100;
 					MainMenu.SaveData();
-					GameObject myVFXInstance3 = Instantiate(Resources.Load("Sound/soundVending")) as GameObject;
-					myVFXInstance3.transform.position = gameObject.transform.position;
+					GameObject soundVending = Instantiate(Resources.Load("Sound/soundVending")) as GameObject;
+					soundVending.transform.position = gameObject.transform.position;
 				}
 				else
 				{
-					GameObject Message2 = GameObject.Find("SimpleMessage");
 					// Only one message at a time: a message already named "SimpleMessage" in the
 					// scene blocks a new one.
-					if(Message2 == null)
+					if(GameObject.Find("SimpleMessage") == null)
 					{
 						VariblesGlobal.SimpleMessageText = VariblesGlobalText.UI11;
 						VariblesGlobal.SimpleMessageTitle = VariblesGlobalText.MessageTitle;
 						
-						GameObject myVFXInstance22 = Instantiate(Resources.Load("UI/SimpleMessage")) as GameObject;
+						GameObject SMessage = Instantiate(Resources.Load("UI/SimpleMessage")) as GameObject;
 						// The name is set so the Find above can detect this instance on the next
 						// failed purchase.
-						myVFXInstance22.name = "SimpleMessage";
-						myVFXInstance22.transform.SetParent(GameObject.Find("Canvas").transform, false);
+						SMessage.name = "SimpleMessage";
+						SMessage.transform.SetParent(GameObject.Find("Canvas").transform, false);
 					}
 				}
 			}

@@ -45,22 +45,21 @@ public class VendingWater: MonoBehaviour
 					// is still taken.
 					if(VariblesGlobal.PlayerWater > 100)VariblesGlobal.PlayerWater = 100;
 					MainMenu.SaveData();
-					GameObject myVFXInstance3 = Instantiate(Resources.Load("Sound/soundVending")) as GameObject;
-					myVFXInstance3.transform.position = gameObject.transform.position;
+					GameObject soundVending = Instantiate(Resources.Load("Sound/soundVending")) as GameObject;
+					soundVending.transform.position = gameObject.transform.position;
 				}
 				else
 				{
-					GameObject Message2 = GameObject.Find("SimpleMessage");
 					// Skips the message when one named "SimpleMessage" already exists, so repeated
 					// clicks do not stack them.
-					if(Message2 == null)
+					if(GameObject.Find("SimpleMessage") == null)
 					{
 						VariblesGlobal.SimpleMessageText = VariblesGlobalText.UI11;
 						VariblesGlobal.SimpleMessageTitle = VariblesGlobalText.MessageTitle;
 						
-						GameObject myVFXInstance22 = Instantiate(Resources.Load("UI/SimpleMessage")) as GameObject;
-						myVFXInstance22.name = "SimpleMessage";
-						myVFXInstance22.transform.SetParent(GameObject.Find("Canvas").transform, false);
+						GameObject SMessage = Instantiate(Resources.Load("UI/SimpleMessage")) as GameObject;
+						SMessage.name = "SimpleMessage";
+						SMessage.transform.SetParent(GameObject.Find("Canvas").transform, false);
 					}
 				}
 			}
